@@ -17,6 +17,8 @@ public class CameraController : MonoBehaviour
 		cam = GameObject.Find("Camera");
 		EndObj = GameObject.Find("EndGameObj");
 		campos = 2;
+		camRotX = 25;
+		camRotTime = 9;
 	}
 
 	/// <summary>
@@ -233,7 +235,7 @@ public class CameraController : MonoBehaviour
 	public static int campos = 2;
 
 	/// <summary>
-	/// Static, and Start never resets it, so values set by CellAnimation carry into later scenes.
+	/// Static; CellAnimation lowers it, and Start sets it back for each scene.
 	/// </summary>
 	public static int camRotX = 25;
 

@@ -4,7 +4,7 @@ public class CheckButtons : MonoBehaviour {
 	
 	/// <summary>
 	/// Button names in press order, filled by PushButtons; null marks a free slot. These fields are
-	/// static, so they survive a level reload.
+	/// static, so they survive a level reload; Start clears them.
 	/// </summary>
 	public static string FirstBut;
 	
@@ -12,7 +12,11 @@ public class CheckButtons : MonoBehaviour {
 	
 	public static string ThirdBut;
 	
-
+	void Start () {
+		FirstBut = null;
+		SecondBut = null;
+		ThirdBut = null;
+	}
 	
 	
 	/// <summary>

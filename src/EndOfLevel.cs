@@ -147,10 +147,10 @@ public class EndOfLevel : MonoBehaviour {
   			 CameraController.campos = 4;
 			 Player.renderer.enabled = false;
 			 RocketFire.particleSystem.enableEmission = true;
-			 // temp is never assigned here, so it stays 0 and the launch coroutine starts on every
-			 // player entry.
+			 // temp marks the launch as started, so a later entry does not push the rocket again.
 			 if (temp == 0)
 			 {
+				 temp = 1;
 				 StartCoroutine(WaitAndFly());
 			 }
 		}

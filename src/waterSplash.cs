@@ -5,6 +5,11 @@ public class waterSplash : MonoBehaviour {
 	
 	public static bool fireIsDisabled;
 	
+	void Start () {
+		// The static flag survives scene reloads, so it is cleared when the scene starts.
+		fireIsDisabled = false;
+	}
+	
 	
 	/// <summary>
 	/// The flag is set only after the 3 second delay, so the fire still kills during the splash.
