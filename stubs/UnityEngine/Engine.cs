@@ -111,7 +111,7 @@ namespace UnityEngine
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
 			drawn.Add("slider " + Vector3.Text(value));
-			return slider ?? value;
+			return Math.Clamp(slider ?? value, leftValue, rightValue);
 		}
 	}
 

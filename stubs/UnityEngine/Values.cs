@@ -92,8 +92,14 @@ namespace UnityEngine
 		{
 			get
 			{
-				double sinX = -2 * (y * z - w * x);
-				return new Vector3(Degrees(Math.Asin(Math.Clamp(sinX, -1, 1))), Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))), Degrees(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
+				double sinX = -2 * (y * z - w * x), m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z);
+				double cosX = Math.Sqrt(m10 * m10 + m11 * m11);
+				if (cosX < 1e-4)
+				{
+					// Looking straight up or down: the turn about z is folded into the one about y.
+					return new Vector3(Degrees(Math.Atan2(sinX, cosX)), Degrees(Math.Atan2(Math.Sign(sinX) * 2 * (x * y - w * z), 1 - 2 * (y * y + z * z))), 0);
+				}
+				return new Vector3(Degrees(Math.Atan2(sinX, cosX)), Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))), Degrees(Math.Atan2(m10, m11)));
 			}
 		}
 
