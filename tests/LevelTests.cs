@@ -4,6 +4,8 @@ using static Session;
 
 public class LevelTests
 {
+	private const string Coins = "object Coin1 tag=scores\nobject Coin1glow\nobject Coin2 tag=scores\nobject Coin2glow\n";
+
 	[Fact]
 	public void LevelStartShowsTheLevelRestoresTheVolumeAndClearsTheScore()
 	{
@@ -18,11 +20,7 @@ public class LevelTests
 	[Fact]
 	public void CoinsScoreOnce()
 	{
-		Play(Level + """
-			object Coin1 tag=scores
-			object Coin1glow
-			object Coin2 tag=scores
-			object Coin2glow
+		Play(Level + Coins + """
 			frame
 			enter Player Coin1
 			""");
@@ -89,11 +87,7 @@ public class LevelTests
 	[Fact]
 	public void FinishLaunchesTheRocketOnceAndSavesScoreWithTimeBonus()
 	{
-		Play(Level + """
-			object Coin1 tag=scores
-			object Coin1glow
-			object Coin2 tag=scores
-			object Coin2glow
+		Play(Level + Coins + """
 			frame
 			enter Player Coin1
 			enter Player Coin2
