@@ -14,6 +14,9 @@ public class EndOfLevel : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		// The static flag outlives a scene load, such as the pause menu's Main Menu on the
+		// Level Complete screen, so each level starts with it clear.
+		LevelComplete = false;
 	}
 	
 	// Update is called once per frame

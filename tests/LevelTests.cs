@@ -120,6 +120,14 @@ public class LevelTests
 	}
 
 	[Fact]
+	public void MainMenuFromTheLevelCompleteScreenKeepsTheScore()
+	{
+		Play(Level + "frame 2000\nenter Player EndTriger\nframe 120\nkey escape\nframe\nbutton Main Menu\nframe\n" + Level + "frame\n");
+		Assert.Equal(580, PlayerPrefs.GetInt("3_level"));
+		Assert.DoesNotContain("box \"Level Complete\"", GUI.drawn);
+	}
+
+	[Fact]
 	public void PauseMenuSetsTheVolumeAndResumes()
 	{
 		Play(Level + "frame\nkey escape\nframe\n");
