@@ -22,14 +22,14 @@ public class CameraController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Holds temp at 1 for 0.6 s to block button input and the proximity step. Overlapping runs
+	/// Holds stepCooldown at 1 for 0.6 s to block button input and the proximity step. Overlapping runs
 	/// clear it when the earliest one ends.
 	/// </summary>
 	private IEnumerator WaitAndReset()
 	{
-		temp = 1;
+		stepCooldown = 1;
 		yield return new WaitForSeconds(0.6f);
-		temp = 0;
+		stepCooldown = 0;
 		yield break;
 	}
 
@@ -45,11 +45,11 @@ public class CameraController : MonoBehaviour
 
 	private void mouseCam()
 	{
-		GameObject gameObject = GameObject.Find("jCamLeft");
-		GameObject gameObject2 = GameObject.Find("jCamRight");
-		GameObject gameObject3 = GameObject.Find("jCamZm");
+		GameObject camLeft = GameObject.Find("jCamLeft");
+		GameObject camRight = GameObject.Find("jCamRight");
+		GameObject camZoomButton = GameObject.Find("jCamZm");
 		// Left button steps forward and wraps 3 to 0; right button steps back and wraps 0 to 3.
-		if (Input.GetMouseButtonUp(0) && gameObject.guiTexture.HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonUp(0) && camLeft.guiTexture.HitTest(Input.mousePosition))
 		{
 			if (campos < 3)
 			{
@@ -62,7 +62,7 @@ public class CameraController : MonoBehaviour
 				base.StartCoroutine(WaitAndReset());
 			}
 		}
-		if (Input.GetMouseButtonUp(0) && gameObject2.guiTexture.HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonUp(0) && camRight.guiTexture.HitTest(Input.mousePosition))
 		{
 			if (campos > 0)
 			{
@@ -75,7 +75,7 @@ public class CameraController : MonoBehaviour
 				base.StartCoroutine(WaitAndReset());
 			}
 		}
-		if (Input.GetMouseButtonUp(0) && gameObject3.guiTexture.HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonUp(0) && camZoomButton.guiTexture.HitTest(Input.mousePosition))
 		{
 			// The return stops the next line from re-enabling zoom in the same click.
 			if (CameraController.camZoom)
@@ -90,7 +90,7 @@ public class CameraController : MonoBehaviour
 	private void Update()
 	{
 		// Only the on-screen buttons wait for the cooldown; keys below act every press.
-		if (this.temp == 0)
+		if (this.stepCooldown == 0)
 		{
 			touchCam();
 			mouseCam();
@@ -146,7 +146,7 @@ public class CameraController : MonoBehaviour
 		}
 		// When the ball comes within camDist of the camera, move to the next view. The cooldown
 		// keeps this from firing every physics step. From view 4 this goes to 0.
-		if (this.temp != 1 && Vector3.Distance(CameraController.ball.transform.position, CameraController.cam.gameObject.transform.position) < this.camDist)
+		if (this.stepCooldown != 1 && Vector3.Distance(CameraController.ball.transform.position, CameraController.cam.gameObject.transform.position) < this.camDist)
 		{
 			if (campos < 3)
 			{
@@ -158,59 +158,59 @@ public class CameraController : MonoBehaviour
 			}
 			base.StartCoroutine(WaitAndReset());
 		}
-		Vector3 vector = new Vector3(CameraController.ball.rigidbody.position.x, CameraController.ball.rigidbody.position.y, CameraController.ball.rigidbody.position.z);
-		Vector3 position = new Vector3(CameraController.bottomObj.transform.position.x, CameraController.bottomObj.transform.position.y, CameraController.bottomObj.transform.position.z);
+		Vector3 ballPosition = CameraController.ball.rigidbody.position;
+		Vector3 position = CameraController.bottomObj.transform.position;
 		Quaternion rotation = Quaternion.Euler(0f, 0f, 0f);
 		// The rig follows the ball's rigidbody position each physics step.
-		base.transform.position = vector;
+		base.transform.position = ballPosition;
 		if (campos == 0)
 		{
-			position = new Vector3(CameraController.bottomObj.transform.position.x, CameraController.bottomObj.transform.position.y, CameraController.bottomObj.transform.position.z);
+			position = CameraController.bottomObj.transform.position;
 			// Each step closes a fixed share of the gap. At a 0.02 s step, 9 × 0.02 covers 18% per
 			// step, so the camera eases in and never exactly lands.
-			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * (float)CameraController.camRotTime);
+			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * CameraController.camRotTime);
 			// While JoyCameraRotate is set, only position is driven here.
 			if (!PlayerController.JoyCameraRotate)
 			{
 				// Pitch is camRotX; yaw is 0, 90, 180 or 270 per view.
-				rotation = Quaternion.Euler((float)CameraController.camRotX, 0f, 0f);
-				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * (float)CameraController.camRotTime);
+				rotation = Quaternion.Euler(CameraController.camRotX, 0f, 0f);
+				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * CameraController.camRotTime);
 			}
 		}
 		if (campos == 1)
 		{
-			position = new Vector3(CameraController.leftObj.transform.position.x, CameraController.leftObj.transform.position.y, CameraController.leftObj.transform.position.z);
-			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * (float)CameraController.camRotTime);
+			position = CameraController.leftObj.transform.position;
+			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * CameraController.camRotTime);
 			if (!PlayerController.JoyCameraRotate)
 			{
-				rotation = Quaternion.Euler((float)CameraController.camRotX, 90f, 0f);
-				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * (float)CameraController.camRotTime);
+				rotation = Quaternion.Euler(CameraController.camRotX, 90f, 0f);
+				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * CameraController.camRotTime);
 			}
 		}
 		if (campos == 2)
 		{
-			position = new Vector3(CameraController.frontObj.transform.position.x, CameraController.frontObj.transform.position.y, CameraController.frontObj.transform.position.z);
-			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * (float)CameraController.camRotTime);
+			position = CameraController.frontObj.transform.position;
+			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * CameraController.camRotTime);
 			if (!PlayerController.JoyCameraRotate)
 			{
-				rotation = Quaternion.Euler((float)CameraController.camRotX, 180f, 0f);
-				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * (float)CameraController.camRotTime);
+				rotation = Quaternion.Euler(CameraController.camRotX, 180f, 0f);
+				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * CameraController.camRotTime);
 			}
 		}
 		// BonusLevel handles view 3 below with a top-down angle.
 		if (campos == 3 & "BonusLevel" != Application.loadedLevelName)
 		{
-			position = new Vector3(CameraController.rightObj.transform.position.x, CameraController.rightObj.transform.position.y, CameraController.rightObj.transform.position.z);
-			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * (float)CameraController.camRotTime);
+			position = CameraController.rightObj.transform.position;
+			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * CameraController.camRotTime);
 			if (!PlayerController.JoyCameraRotate)
 			{
-				rotation = Quaternion.Euler((float)CameraController.camRotX, 270f, 0f);
-				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * (float)CameraController.camRotTime);
+				rotation = Quaternion.Euler(CameraController.camRotX, 270f, 0f);
+				CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * CameraController.camRotTime);
 			}
 		}
 		if (campos == 4)
 		{
-			position = new Vector3(CameraController.EndObj.transform.position.x, CameraController.EndObj.transform.position.y, CameraController.EndObj.transform.position.z);
+			position = CameraController.EndObj.transform.position;
 			// The end view uses fixed rates and ignores JoyCameraRotate.
 			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * 5f);
 			rotation = Quaternion.Euler(25f, 180f, 0f);
@@ -218,16 +218,16 @@ public class CameraController : MonoBehaviour
 		}
 		if ("BonusLevel" == Application.loadedLevelName && campos == 3)
 		{
-			position = new Vector3(CameraController.rightObj.transform.position.x, CameraController.rightObj.transform.position.y, CameraController.rightObj.transform.position.z);
-			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * (float)CameraController.camRotTime);
+			position = CameraController.rightObj.transform.position;
+			CameraController.cam.transform.position = Vector3.Lerp(CameraController.cam.transform.position, position, Time.deltaTime * CameraController.camRotTime);
 			rotation = Quaternion.Euler(90f, 270f, 0f);
-			CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * (float)CameraController.camRotTime);
+			CameraController.cam.transform.rotation = Quaternion.Lerp(CameraController.cam.transform.rotation, rotation, Time.deltaTime * CameraController.camRotTime);
 		}
 	}
 
 	public static bool camZoom;
 
-	private int temp;
+	private int stepCooldown;
 
 	/// <summary>
 	/// Static, so it is shared by every instance; Start resets it to 2.
