@@ -4,7 +4,7 @@ using System.Collections;
 public class EndOfLevel : MonoBehaviour {
 	public static bool LevelComplete = false;
 
-	private int temp;
+	private int rocketLaunched;
 	public static bool PlayerDied;
 	public static bool CheckPoint;
 
@@ -25,7 +25,6 @@ public class EndOfLevel : MonoBehaviour {
 
 	void OnGUI()
 	{
-		bool x = true;
 		GUI.skin.button.fontSize = 30;
 		GUI.skin.box.fontSize = 30;
 		if (LevelComplete)
@@ -95,7 +94,7 @@ public class EndOfLevel : MonoBehaviour {
 
 
 
-		if (PlayerDied == x && !CheckPoint)	//if statement this is the same is looking for PlayerDied == true
+		if (PlayerDied && !CheckPoint)
 		{
 			// Pausing with timeScale 0 means each exit from this menu must set it back to 1.
 			Time.timeScale = 0;
@@ -150,10 +149,10 @@ public class EndOfLevel : MonoBehaviour {
   			 CameraController.campos = 4;
 			 Player.renderer.enabled = false;
 			 RocketFire.particleSystem.enableEmission = true;
-			 // temp marks the launch as started, so a later entry does not push the rocket again.
-			 if (temp == 0)
+			 // rocketLaunched marks the launch as started, so a later entry does not push the rocket again.
+			 if (rocketLaunched == 0)
 			 {
-				 temp = 1;
+				 rocketLaunched = 1;
 				 StartCoroutine(WaitAndFly());
 			 }
 		}
