@@ -6,10 +6,10 @@ public class ButtonAnimation : MonoBehaviour
 	{
 	}
 
-	private void OnTriggerEnter(Collider other1)
+	private void OnTriggerEnter(Collider other)
 	{
 		// Matches any collider sharing ChamferBox008's name, not that exact object.
-		if (other1.gameObject.name == GameObject.Find("ChamferBox008").gameObject.name)
+		if (other.gameObject.name == GameObject.Find("ChamferBox008").gameObject.name)
 		{
 			GameObject.Find("gear").animation.Play();
 		}

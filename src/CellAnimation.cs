@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class CellAnimation : MonoBehaviour
 {
-	private void OnTriggerEnter(Collider other1)
+	private void OnTriggerEnter(Collider other)
 	{
-		if (other1.gameObject.name == GameObject.Find("Player").gameObject.name)
+		if (other.gameObject.name == GameObject.Find("Player").gameObject.name)
 		{
 			// Forces the zoomed front view from a far anchor, with a lower pitch and a slower
 			// follow: 5 × 0.02 gives 10% per step.

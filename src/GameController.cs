@@ -50,14 +50,13 @@ public class GameController : MonoBehaviour {
 		}
 
 		GameObject joyReset = GameObject.Find("jReset");
-		GameObject joy = GameObject.Find("jCamLeft");
-		GameObject joystick = GameObject.Find("jCamRight");
-		GameObject cameraZm = GameObject.Find("jCamZm");
-		GameObject scText = GameObject.Find("ScoreText");
-		joystick.transform.position = new Vector3(0, 0, 0);
-		joy.transform.position = new Vector3(0, 0, 0);
-		joyReset.transform.position = new Vector3(0, 0, 0);
-		cameraZm.transform.position = new Vector3(0, 0, 0);
+		GameObject camLeft = GameObject.Find("jCamLeft");
+		GameObject camRight = GameObject.Find("jCamRight");
+		GameObject camZoom = GameObject.Find("jCamZm");
+		camRight.transform.position = Vector3.zero;
+		camLeft.transform.position = Vector3.zero;
+		joyReset.transform.position = Vector3.zero;
+		camZoom.transform.position = Vector3.zero;
 	}
 
 

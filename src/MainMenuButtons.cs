@@ -30,7 +30,7 @@ public class MainMenuButtons : MonoBehaviour {
 		}
 		
 		Material unlocked = Resources.Load("button1", typeof(Material)) as Material;
-		Material lockedb = Resources.Load("Lock", typeof(Material)) as Material;
+		Material locked = Resources.Load("Lock", typeof(Material)) as Material;
 		Material disabled = Resources.Load("butX", typeof(Material)) as Material;
 		
 		
@@ -162,19 +162,19 @@ public class MainMenuButtons : MonoBehaviour {
 		 // threshold shows the lock even if its level was finished.
 		 if(totLevels < NeedForLevel_20){
 			    
-			   GameObject.Find("but20").renderer.material=lockedb;
+			   GameObject.Find("but20").renderer.material=locked;
 		
 		   } // Bonus 2
 		 
 		 if(totLevels < NeedForLevel_19){
 			    
-			   GameObject.Find("but19").renderer.material=lockedb;
+			   GameObject.Find("but19").renderer.material=locked;
 		
 		   } // Bonus 1
 		 
 		 if(totLevels < NeedForLevel_18){  
 			    
-			   GameObject.Find("but18").renderer.material=lockedb;
+			   GameObject.Find("but18").renderer.material=locked;
 		
 		   } // Movielevel
 		   

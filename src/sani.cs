@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class sani : MonoBehaviour {
 
-	private GameObject sanki;
+	private GameObject player;
 	
 	// Use this for initialization
 	void Start () {	
 		
-		sanki = 	GameObject.Find("Player");
+		player = 	GameObject.Find("Player");
 		
 	}
 	
@@ -19,7 +19,7 @@ public class sani : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 
-		sanki.rigidbody.AddForce(0, 0, -50f);
+		player.rigidbody.AddForce(0, 0, -50f);
 		GameObject.Find("Player").rigidbody.mass = 1.6f;
 		GameObject.Find("Player").rigidbody.drag = 2.21f;
 		GameObject.Find("Player").rigidbody.angularDrag = 3.08f;
