@@ -8,7 +8,7 @@ public class BackColor : MonoBehaviour {
 	/// </summary>
 	void Start () {
 	
-	   camera.backgroundColor=new Color(0.0f,0.0f,0.0f,1.0f);   
+	   camera.backgroundColor=Color.black;   
 	
 	
 	

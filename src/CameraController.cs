@@ -160,7 +160,7 @@ public class CameraController : MonoBehaviour
 		}
 		Vector3 ballPosition = CameraController.ball.rigidbody.position;
 		Vector3 position = CameraController.bottomObj.transform.position;
-		Quaternion rotation = Quaternion.Euler(0f, 0f, 0f);
+		Quaternion rotation = Quaternion.identity;
 		// The rig follows the ball's rigidbody position each physics step.
 		base.transform.position = ballPosition;
 		if (campos == 0)

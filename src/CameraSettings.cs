@@ -8,7 +8,7 @@ public class CameraSettings : MonoBehaviour {
 	/// background.
 	/// </summary>
 	void Update () {
-		camera.backgroundColor=new Color(0.0f,0.0f,0.0f,1.0f);
+		camera.backgroundColor=Color.black;
 	
 	}
 }

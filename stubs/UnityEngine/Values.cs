@@ -52,6 +52,7 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public float x, y, z, w;
+		public static readonly Quaternion identity = new Quaternion(0, 0, 0, 1);
 
 		private Quaternion(double x, double y, double z, double w)
 		{
@@ -113,6 +114,7 @@ namespace UnityEngine
 	public struct Color
 	{
 		public float r, g, b, a;
+		public static readonly Color black = new Color(0, 0, 0, 1);
 
 		public Color(float r, float g, float b, float a)
 		{
