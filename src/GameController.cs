@@ -52,11 +52,11 @@ public class GameController : MonoBehaviour {
 		GameObject joyReset = GameObject.Find("jReset");
 		GameObject camLeft = GameObject.Find("jCamLeft");
 		GameObject camRight = GameObject.Find("jCamRight");
-		GameObject camZoom = GameObject.Find("jCamZm");
+		GameObject camZoomButton = GameObject.Find("jCamZm");
 		camRight.transform.position = Vector3.zero;
 		camLeft.transform.position = Vector3.zero;
 		joyReset.transform.position = Vector3.zero;
-		camZoom.transform.position = Vector3.zero;
+		camZoomButton.transform.position = Vector3.zero;
 	}
 
 
